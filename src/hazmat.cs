@@ -272,9 +272,10 @@ namespace ShowMeDll {
     // Modifies: Subsequently set variables and parameters.
     // Effects : Returns a Hazmat object of type IMDGM_Hazmat, or throws an exception,
     //           if it fails to find the Hazmat.
-    public Hazmat(IntPtr ID, String SN, String HazardClass, Int32 Weight, Int32 PackingGroup,
+    public unsafe Hazmat(IntPtr ID, String SN, String HazardClass, Int32 Weight, Int32 PackingGroup,
       char HazardZone, Boolean BulkPackaging, Boolean LimitedQuantity) {
       uint Result = 0;
+      pHazmat = Alloc_Hazmat();
       // The search starts with a previous PID of 0 and feeds each hit back in as the next starting
       // point, so every call resumes after the last match. The loop ends when the engine returns
       // 0, meaning there are no more candidates for this ID in field 2.
