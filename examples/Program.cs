@@ -36,14 +36,14 @@ static class Program
         Placard.AllPlacards[58].CopyTo(placard);
         frmEditPlacard placardDialog = new frmEditPlacard(placardImages, placard.imageIndex, placard.ID, placard.Sides, true, 0);
         DialogResult result = placardDialog.ShowDialog();
-        Console.WriteLine("Placard: " + result + ", ID " + placardDialog.getIdNumber() + ", sides " +
+        Console.WriteLine(result + ": placard ID " + placardDialog.getIdNumber() + ", sides " +
             placardDialog.getNumSides() + ", compliant " + placardDialog.getSideCompliant());
 
         Marking marking = new Marking();
         Marking.AllMarkings[1].CopyTo(marking);
         frmEditPSNMark markingDialog = new frmEditPSNMark(engine, markingImages, marking.imageIndex, -1, marking.Sides, hazmats, marking.PSN);
         result = markingDialog.ShowDialog();
-        Console.WriteLine("Marking: " + result + ", PID " + markingDialog.getPID() + ", sides " +
-            markingDialog.getNumSides() + ", text " + markingDialog.getPSN());
+        Console.WriteLine(result + ": marking PID " + markingDialog.getPID() + ", sides " +
+            markingDialog.getNumSides() + ", PSN " + markingDialog.getPSN());
     }
 }
