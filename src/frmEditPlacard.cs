@@ -175,6 +175,7 @@ namespace ShowMeDll
                     txtID.Select(caretLocation, 0);
 
                     MessageBox.Show("Please enter only the numerical part of the ID number.", "Invalid ID number", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    break;
                 }
             }
         }

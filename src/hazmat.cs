@@ -285,14 +285,15 @@ namespace ShowMeDll {
         Hazmat H = new Hazmat(Result);
         // If we found the correct hazmat type, then we continue further.
         if (HazardClass.Equals(H.GetPrimaryClass()) == true) {
-          // The PSN count is read again on every pass. Selecting an index changes only the
-          // temporary candidate, never this object.
+          // The PSN count is read again on every pass. The index that matches is selected on
+          // this object too, once Setup has initialized it.
           for (int i = 0; i < H.GetNumRomanPSNs(); ++i) {     
             H.SetRomanIndex(i);
             // Then find the hazmat SN based on the RomanIndex.
             if (SN.Equals(H.GetRomanPSN()) == true) {
               // Then finally Setup the Hazmat.
               Setup(Result, Weight, PackingGroup, HazardZone, BulkPackaging, LimitedQuantity);
+              SetRomanIndex(i);
               // The return stops the search, so the exception below is thrown only when no
               // candidate matched all three values.
               return;

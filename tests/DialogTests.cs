@@ -40,7 +40,7 @@ public class DialogTests
         return result;
     }
 
-    // Clicks the button and closes the message box that the click shows; returns its caption.
+    // Clicks the button and closes the message boxes that the click shows; returns their caption.
     static string MessageOn(Action click)
     {
         string caption = null;
@@ -50,15 +50,14 @@ public class DialogTests
             foreach (Form open in Application.OpenForms)
                 if (open.GetType().Name == "MessageBoxForm")
                 {
-                    timer.Stop();
                     caption = open.Text;
                     open.Close();
                     return;
                 }
         };
         timer.Start();
-        click();
-        timer.Stop();
+        try { click(); }
+        finally { timer.Stop(); }
         return caption;
     }
 
@@ -110,9 +109,12 @@ public class DialogTests
             Assert.Equal("", id.Text);
             Assert.Equal("Invalid ID number", MessageOn(() => id.Text = "12a4"));
             Assert.Equal("124", id.Text);
+            id.Text = "";
+            Assert.Equal("Invalid ID number", MessageOn(() => id.Paste("UN12")));
+            Assert.Equal("12", id.Text);
             Find<Button>(form, "btnUpdate").PerformClick();
         });
-        Assert.Equal(124, form.getIdNumber());
+        Assert.Equal(12, form.getIdNumber());
     }
 
     [Fact]

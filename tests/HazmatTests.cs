@@ -21,7 +21,9 @@ public class HazmatTests
         Assert.True(full.IsBulkPackaging());
 
         // NA1993 "Diesel fuel" is both a class 3 liquid and, as its second name, a combustible one.
-        Assert.Equal(103, Search("NA1993", "Diesel fuel", "Comb liq").GetPID());
+        Hazmat combustible = Search("NA1993", "Diesel fuel", "Comb liq");
+        Assert.Equal(103, combustible.GetPID());
+        Assert.Equal("Diesel fuel", combustible.GetRomanPSN());
         Hazmat found = Search("NA1993", "Diesel fuel", "3");
         Assert.Equal(102, found.GetPID());
         Assert.Equal(200u, found.GetWeight());
