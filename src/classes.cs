@@ -233,13 +233,13 @@ public class Placard
 	public static extern uint GetSizeOf_Placard();
 
 	[DllImport(ENGINE_DLL)]
-	public static extern string Alloc_Placard();
+	unsafe public static extern void* Alloc_Placard();
 
 	[DllImport(ENGINE_DLL)]
-	public static extern string Init_Placard(string pPlacard);
+	unsafe public static extern void* Init_Placard(void* pPlacard);
 
 	[DllImport(ENGINE_DLL)]
-	unsafe public static extern string Copy_Placard (string pPlacardDest, void* pPlacardSrc);
+	unsafe public static extern void* Copy_Placard (void* pPlacardDest, void* pPlacardSrc);
 
 	[DllImport(ENGINE_DLL)]
 	unsafe public static extern uint GetClass_Placard (void* pPlacard);

@@ -176,14 +176,14 @@ namespace ShowMeDll
         }
 
         /// <summary>
-        /// The marking text is the part between the first and second '-'. For example, "12 - Name"
-        /// gives "Name".
+        /// The marking text is the part after the first '-'. For example, "12 - Name" gives "Name",
+        /// and "12 - Self-heating" gives "Self-heating".
         /// </summary>
         private void cmbHazmats_SelectedIndexChanged(object sender, EventArgs e)
         {
             string[] splitString = new string[2];
 
-            splitString = this.cmbHazmats.SelectedItem.ToString().Split('-');
+            splitString = this.cmbHazmats.SelectedItem.ToString().Split(new char[] { '-' }, 2);
             this.txtMarkingText.ForeColor = System.Drawing.Color.Black;
             this.txtMarkingText.Text = splitString[1].Trim();
         }
@@ -197,7 +197,7 @@ namespace ShowMeDll
             string[] splitString = new string[2];
             if(this.radHazOnLoad.Checked){
                 if(this.cmbHazmats.SelectedItem != null){
-                    splitString = this.cmbHazmats.SelectedItem.ToString().Split('-');
+                    splitString = this.cmbHazmats.SelectedItem.ToString().Split(new char[] { '-' }, 2);
                     this.txtMarkingText.Text = splitString[1].Trim();
                 }
             }

@@ -28,6 +28,7 @@ namespace ShowMeDll
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmEditPlacard));
             this.btnUpdate = new System.Windows.Forms.Button();
             this.imgPlacard = new System.Windows.Forms.PictureBox();

@@ -187,7 +187,7 @@ namespace ShowMeDll
             lblIDNumber.Visible = false;
             chkMarkingLegal.Visible = false;
 
-            ToolTip toolTip = new ToolTip();
+            ToolTip toolTip = new ToolTip(components);
             // 1000000 ms is about 16.7 minutes, long enough to read the full regulation text.
             toolTip.AutoPopDelay = 1000000;
             toolTip.InitialDelay = 400;
