@@ -506,19 +506,19 @@ namespace ShowMeDll {
     // Effects : Returns number given by the ID (characters 3-6), or 0 if the ID is not
     //           6 characters long.
     public unsafe int GetIdAsInt() {
-      string btuString;
+      string idString;
 
-      btuString = Marshal.PtrToStringAnsi(GetID_Hazmat(pHazmat));
+      idString = Marshal.PtrToStringAnsi(GetID_Hazmat(pHazmat));
       // The length check guards Substring(2, 4), which needs at least 6 characters. Any other
       // length returns 0 instead of throwing.
-      if (btuString.Length != 6) return 0;
+      if (idString.Length != 6) return 0;
 
       //  We only want the last four digits not the "IM" natl ID.
-      btuString = btuString.Substring(2, 4);
+      idString = idString.Substring(2, 4);
 
       // Convert.ToInt16 throws FormatException when those four characters are not digits. The
       // result fits in Int16 because at most four digits are parsed, so "0042" becomes 42.
-      return Convert.ToInt16(btuString);
+      return Convert.ToInt16(idString);
     }
 
     // Function to get the hazard zone.
