@@ -57,7 +57,7 @@ namespace ShowMeDll
                         // txtID holds at most four characters and non-numeric characters are
                         // stripped as they are typed, so the largest digit entry, 9999, fits in
                         // Int16.
-                        idNumber = Convert.ToInt16(txtID.Text.ToString());
+                        idNumber = Convert.ToInt16(txtID.Text);
                         // Zero is the "no ID" value used by the hidden-box path and by Load, so it
                         // cannot be accepted as a real ID.
                         if (idNumber == 0)

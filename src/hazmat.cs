@@ -378,7 +378,7 @@ namespace ShowMeDll {
       // The engine's division count includes the primary class, so one is subtracted to count
       // subsidiaries only. For example, 3 divisions give 2 subsidiaries. If the engine reports 0
       // divisions, this returns -1.
-      return (int)GetNumHazDivs_Hazmat(pHazmat) - 1;
+      return GetNumHazDivs_Hazmat(pHazmat) - 1;
     }
 
     // Function to get x-th (x=0 gets the first subsidiary hazard, and so on ...)
