@@ -111,9 +111,6 @@ namespace ShowMeDll
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            int i = 0;
-
-            Hazmat hazmat = null;
             // The trimmed text is written back, so the placeholder comparison below sees the
             // trimmed value.
             txtMarkingText.Text = txtMarkingText.Text.Trim();
@@ -140,9 +137,7 @@ namespace ShowMeDll
                 // combo.
                 if (this.cmbHazmats.SelectedIndex != -1 && !radHazNotOnLoad.Checked)
                 {
-                    i = this.cmbHazmats.SelectedIndex;
-                    hazmat = engine.GetHazmat(i);
-                    pidNumber = hazmat.GetPID();
+                    pidNumber = engine.GetHazmat(this.cmbHazmats.SelectedIndex).GetPID();
                 }
                 else
                 {
@@ -181,9 +176,7 @@ namespace ShowMeDll
         /// </summary>
         private void cmbHazmats_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string[] splitString = new string[2];
-
-            splitString = this.cmbHazmats.SelectedItem.ToString().Split(new char[] { '-' }, 2);
+            string[] splitString = this.cmbHazmats.SelectedItem.ToString().Split(new char[] { '-' }, 2);
             this.txtMarkingText.ForeColor = System.Drawing.Color.Black;
             this.txtMarkingText.Text = splitString[1].Trim();
         }
@@ -194,10 +187,9 @@ namespace ShowMeDll
         /// </summary>
         private void radHazNotOnLoad_CheckedChanged(object sender, EventArgs e)
         {
-            string[] splitString = new string[2];
             if(this.radHazOnLoad.Checked){
                 if(this.cmbHazmats.SelectedItem != null){
-                    splitString = this.cmbHazmats.SelectedItem.ToString().Split(new char[] { '-' }, 2);
+                    string[] splitString = this.cmbHazmats.SelectedItem.ToString().Split(new char[] { '-' }, 2);
                     this.txtMarkingText.Text = splitString[1].Trim();
                 }
             }
